@@ -3,6 +3,7 @@ using System.Windows.Controls;
 using robotManager.Helpful;
 using robotManager.Products;
 using Logging = robotManager.Helpful.Logging;
+using StringCipher = StringDecryptor;
 
 /// <summary>
 /// Plug-in entry type that the host drives through the IProduct members. Every lifecycle method

@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using UpdateManager;
 using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.Checksums;
 
 namespace UpdateManager
 {
@@ -165,9 +164,9 @@ namespace UpdateManager
                         File.Delete(apath);
                         if (apath.EndsWith((("dll"))))
                         {
-                            if (File.Exists((apath + (("dll.config")))))
+                            if (File.Exists((apath + ((".config")))))
                             {
-                                File.Delete((apath + (("dll.config"))));
+                                File.Delete((apath + ((".config"))));
                             }
 
                             if (File.Exists(apath.Replace((("dll")), (("config")))))
@@ -234,7 +233,7 @@ namespace UpdateManager
 
             try
             {
-                var basePath = Path.GetFullPath(Application.StartupPath).TrimEnd('\\') + "\\";
+                var basePath = Path.GetFullPath(Application.StartupPath).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
                 var fullPath = Path.GetFullPath(Application.StartupPath + "\\" + pathFile.Replace("/", "\\"));
                 return fullPath.StartsWith(basePath, StringComparison.OrdinalIgnoreCase);
             }

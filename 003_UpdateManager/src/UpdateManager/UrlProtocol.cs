@@ -107,7 +107,7 @@ namespace UpdateManager
 				
 				try
 				{
-					FileInfo fi=new FileInfo(Application.StartupPath+"\\Provi.zip");
+					System.IO.FileInfo fi=new System.IO.FileInfo(Application.StartupPath+"\\Provi.zip");
 					urlProtocolXML.Size=fi.Length;
 					
 					List<string>  fl=ExtractZipFile(Application.StartupPath+"\\Provi.zip","",Application.StartupPath+"\\");
