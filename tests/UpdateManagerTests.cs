@@ -38,17 +38,18 @@ namespace Tests
             var files = new Dictionary<string, string>
             {
                 { "/new.txt", "new" }, { "/changed.txt", "changed on server" }, { "/same.txt", "same" },
-                { "/sub/deep/file.txt", "deep" }, { "/outside.txt", "outside" }
+                { "/sub/deep/file.txt", "deep" }, { "/outside.txt", "outside" }, { "/corrupt.txt", "corrupted on the way" }
             };
             files["/lista_de_arquivos_atualizador.xml"] = FileList(
                 "new.txt", Md5("new"), "changed.txt", Md5("changed on server"), "same.txt", Md5("same"),
-                "old.txt", "REMOVER", "sub/deep/file.txt", Md5("deep"), "../outside.txt", Md5("outside"));
+                "old.txt", "REMOVER", "sub/deep/file.txt", Md5("deep"), "../outside.txt", Md5("outside"), "corrupt.txt", Md5("as listed"));
             using (var server = Serve(files))
             using (var example = new ExampleRun())
             {
                 File.WriteAllText(Path.Combine(example.App, "changed.txt"), "old text");
                 File.WriteAllText(Path.Combine(example.App, "same.txt"), "same");
                 File.WriteAllText(Path.Combine(example.App, "old.txt"), "old");
+                File.WriteAllText(Path.Combine(example.App, "corrupt.txt"), "kept");
 
                 string output = example.Run("update " + server.Url);
 
@@ -60,6 +61,9 @@ namespace Tests
                 Assert.DoesNotContain("/same.txt", server.Requested);
                 Assert.DoesNotContain("/outside.txt", server.Requested);
                 Assert.False(File.Exists(Path.Combine(example.Root, "outside.txt")));
+                // A download that does not match the listed hash replaces nothing.
+                Assert.Equal("kept", File.ReadAllText(Path.Combine(example.App, "corrupt.txt")));
+                Assert.Empty(Directory.GetFiles(example.App, "*.download"));
             }
         }
 

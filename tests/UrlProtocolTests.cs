@@ -57,7 +57,9 @@ namespace Tests
                 Assert.Equal(new[] { "pkg/sub/readme.txt" }, UrlProtocol.ExtractZipFile(archive, "", folder));
                 Assert.Equal("pkg/sub/readme.txt", File.ReadAllText(Path.Combine(folder, "pkg", "sub", "readme.txt")));
                 Assert.False(File.Exists(Path.Combine(root, "evil.txt")));
-                Assert.Empty(UrlProtocol.ExtractZipFile(Path.Combine(root, "missing.zip"), "", folder));
+                // A corrupt archive is an error for InstallPackage to report, not an empty package.
+                File.WriteAllText(Path.Combine(root, "corrupt.zip"), "not a zip");
+                Assert.Throws<ZipException>(() => UrlProtocol.ExtractZipFile(Path.Combine(root, "corrupt.zip"), "", folder));
             }
             finally
             {

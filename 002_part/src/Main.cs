@@ -273,6 +273,8 @@ public class Main : IProduct
             // Closing the window does not reset _isLaunched. IsStarted stays true until Stop or
             // Dispose runs.
             _form.ShowDialog();
+            // A closed dialog is not disposed by itself.
+            _form.Dispose();
         }
         catch (Exception e)
         {

@@ -21,7 +21,7 @@ namespace UpdateManager
         private readonly string urlFolder;
         private string downloadUrl = "";
         private string downloadDest = "";
-        private bool isDownloading = false;
+        private volatile bool isDownloading = false;
         private readonly object downloadLock = new object();
 
         public UpdateManager(string urlFolderUpdate)
@@ -47,7 +47,10 @@ namespace UpdateManager
                         LogUpdate.Add((("DELETAR : ")) + item.PathFile);
                         File.Delete(Application.StartupPath + ("\\") + item.PathFile.Replace(("/"), ("\\")));
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        LogUpdate.Add((("Erro Exception Delete : ")) + ex);
+                    }
                 }
                 else
                 {
@@ -63,15 +66,34 @@ namespace UpdateManager
                     var FileName = Path.GetFileName(Application.StartupPath + (("\\")) + item.PathFile.Replace(("/"), ("\\")));
                     if (FileName != null)
                     {
-                        var FileDirectory = (Application.StartupPath + (("\\")) + item.PathFile.Replace(("/"), ("\\"))).Replace(FileName, "");
+                        var FileDirectory = Path.GetDirectoryName(Application.StartupPath + (("\\")) + item.PathFile.Replace(("/"), ("\\")));
                         if (FileDirectory != "")
                         {
                             Directory.CreateDirectory(FileDirectory);
                         }
                     }
 
-                    //Atualizar ou baixar arquivo novo
-                    DownloadFile(urlFolder + (("/")) + item.PathFile, Application.StartupPath + (("\\")) + item.PathFile.Replace(("/"), ("\\")));
+                    //Atualizar ou baixar arquivo novo: baixado ao lado, só substitui o arquivo se a hash bater com a da lista
+                    var FileDest = Application.StartupPath + (("\\")) + item.PathFile.Replace(("/"), ("\\"));
+                    if (DownloadFile(urlFolder + (("/")) + item.PathFile, FileDest + ((".download"))))
+                    {
+                        try
+                        {
+                            if (GetFilesMD5Hash(FileDest + ((".download"))).ToLower() == item.HashMD5.ToLower())
+                            {
+                                File.Copy(FileDest + ((".download")), FileDest, true);
+                            }
+                            else
+                            {
+                                LogUpdate.Add((("HASH DIFERENTE : ")) + item.PathFile);
+                            }
+                            File.Delete(FileDest + ((".download")));
+                        }
+                        catch (Exception ex)
+                        {
+                            LogUpdate.Add((("Erro Exception Update : ")) + ex);
+                        }
+                    }
                 }
             }
 
@@ -127,8 +149,9 @@ namespace UpdateManager
 
                 return listFilesToUpdate;
             }
-            catch
+            catch (Exception ex)
             {
+                LogUpdate.Add((("Exception FilesAtUpdate : ")) + ex);
                 return new List<FileInfo>();
             }
         }
@@ -169,9 +192,9 @@ namespace UpdateManager
                                 File.Delete((apath + ((".config"))));
                             }
 
-                            if (File.Exists(apath.Replace((("dll")), (("config")))))
+                            if (File.Exists(apath.Substring(0, apath.Length - 3) + (("config"))))
                             {
-                                File.Delete(apath.Replace((("dll")), (("config"))));
+                                File.Delete(apath.Substring(0, apath.Length - 3) + (("config")));
                             }
                         }
                     }
@@ -255,6 +278,7 @@ namespace UpdateManager
                     downloadDest = fileDest;
 
                     var thread = new Thread(DownloadWorker) { Name = ("DownloadFile") };
+                    isDownloading = true; //antes da thread, para a espera não terminar antes de ela começar
                     thread.Start(); //inicia thread
 
                     Thread.Sleep(200);
@@ -357,11 +381,12 @@ namespace UpdateManager
 
         public string GetFilesMD5Hash(string file)
         {
-            var md5 = new MD5CryptoServiceProvider();
-            var fs = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read, 8192);
-            md5.ComputeHash(fs);
-            fs.Close();
-            byte[] result = md5.Hash;
+            byte[] result;
+            using (var md5 = new MD5CryptoServiceProvider())
+            using (var fs = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read, 8192))
+            {
+                result = md5.ComputeHash(fs);
+            }
 
             var stringBuilder = new StringBuilder();
             foreach (var b in result)

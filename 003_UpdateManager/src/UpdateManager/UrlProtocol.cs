@@ -220,16 +220,12 @@ namespace UpdateManager
 				}
 			}
 			return files;
-			} catch 
-			{
-			} 
-			finally {
+			} finally {
 				if (zf != null) {
 					zf.IsStreamOwner = true; // Makes close also shut the underlying stream
 					zf.Close(); // Ensure we release resources
 				}
 			}
-			return new List<string>();
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -246,6 +242,11 @@ namespace UpdateManager
 				urlProtocolXML.Size=0;
 				if(InstallPackage(urlProtocolXML,true)==false)
 				{
+					// The old files and the entry are gone: the entry goes back with Size -1, so InstallPackagesRequired installs it again.
+					urlProtocolXML.Size=-1;
+					UrlProtocolList UrlProtocolListFile=UrlProtocol.UrlProtocolListFile;
+					UrlProtocolListFile.UrlProtocolXML.Add(urlProtocolXML);
+					UrlProtocol.UrlProtocolListFile=UrlProtocolListFile;
 					return false;
 				}
 				
@@ -255,7 +256,7 @@ namespace UpdateManager
 			{
 				UpdateManager.LogUpdate.Add("ReInstallPackage:"+oe);
 			}
-			return true;
+			return false;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -23,18 +23,22 @@ namespace XmlStorage
 		// <returns>Returns false on a exception.</returns>
 		public static bool SaveXml(string path, object objectToSerialize) {
 			System.IO.FileStream fileStream = null;
+			try {
+				// Serialized in memory first, so a failing serializer leaves the saved file as it was.
+				var serialized = new System.IO.MemoryStream();
+				using(System.IO.StreamWriter writer = new System.IO.StreamWriter(serialized, System.Text.Encoding.UTF8)) {
+					var serializer = new XmlSerializer(objectToSerialize.GetType());
+					serializer.Serialize(writer, objectToSerialize);
+				}
 				try
 				{
 					File.Delete (path);
 				}
 				catch {
 				}
-			try {
 				using(System.IO.FileStream stream = fileStream = new System.IO.FileStream(path, System.IO.FileMode.Create)) {
-					using(System.IO.StreamWriter writer = new System.IO.StreamWriter(stream, System.Text.Encoding.UTF8)) {
-						var serializer = new XmlSerializer(objectToSerialize.GetType());
-						serializer.Serialize(writer, objectToSerialize);
-					}
+					byte[] bytes = serialized.ToArray();
+					stream.Write(bytes, 0, bytes.Length);
 				}
 				return true;
 			} 
