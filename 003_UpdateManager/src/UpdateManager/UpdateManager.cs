@@ -75,19 +75,20 @@ namespace UpdateManager
 
                     //Atualizar ou baixar arquivo novo: baixado ao lado, só substitui o arquivo se a hash bater com a da lista
                     var FileDest = Application.StartupPath + (("\\")) + item.PathFile.Replace(("/"), ("\\"));
-                    if (DownloadFile(urlFolder + (("/")) + item.PathFile, FileDest + ((".download"))))
+                    var FileDownload = FileDest + ((".download"));
+                    if (DownloadFile(urlFolder + (("/")) + item.PathFile, FileDownload))
                     {
                         try
                         {
-                            if (GetFilesMD5Hash(FileDest + ((".download"))).ToLower() == item.HashMD5.ToLower())
+                            if (GetFilesMD5Hash(FileDownload).ToLower() == item.HashMD5.ToLower())
                             {
-                                File.Copy(FileDest + ((".download")), FileDest, true);
+                                File.Copy(FileDownload, FileDest, true);
                             }
                             else
                             {
                                 LogUpdate.Add((("HASH DIFERENTE : ")) + item.PathFile);
                             }
-                            File.Delete(FileDest + ((".download")));
+                            File.Delete(FileDownload);
                         }
                         catch (Exception ex)
                         {
