@@ -112,10 +112,10 @@ namespace UpdateManager
 					
 					List<string>  fl=ExtractZipFile(Application.StartupPath+"\\Provi.zip","",Application.StartupPath+"\\");
 					
-					foreach(string islm in fl)
+					foreach(string entryName in fl)
 					{
-						result+=Environment.NewLine+islm;
-						urlProtocolXML.Files.Add(islm);
+						result+=Environment.NewLine+entryName;
+						urlProtocolXML.Files.Add(entryName);
 					}
 					
 					try{fi.Delete();}catch{}

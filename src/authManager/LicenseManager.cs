@@ -5,7 +5,7 @@ namespace authManager
         /// <summary>
         /// First character of a hex value ("0x…").
         /// </summary>
-        internal static string Ukahuowisi()
+        internal static string HexPrefixFirstChar()
         {
             return "0";
         }
@@ -13,7 +13,7 @@ namespace authManager
         /// <summary>
         /// Second character of a hex value ("0x…").
         /// </summary>
-        internal static string AsuceaxiaHure()
+        internal static string HexPrefixSecondChar()
         {
             return "x";
         }
@@ -21,7 +21,7 @@ namespace authManager
         /// <summary>
         /// Separates the variable's name from the exception in the error line.
         /// </summary>
-        internal static string Iroequ()
+        internal static string NameErrorSeparator()
         {
             return ": ";
         }

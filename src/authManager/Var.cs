@@ -22,7 +22,7 @@ namespace authManager
                 {
                     // Hex parsing applies only when the value starts with the two marker
                     // characters and has at least one more character after them.
-                    if (list[0].Length > 2 && list[0][0] == Convert.ToChar(LicenseManager.Ukahuowisi()) && list[0][1] == Convert.ToChar(LicenseManager.AsuceaxiaHure()))
+                    if (list[0].Length > 2 && list[0][0] == Convert.ToChar(LicenseManager.HexPrefixFirstChar()) && list[0][1] == Convert.ToChar(LicenseManager.HexPrefixSecondChar()))
                     {
                         if (typeof(T) == typeof(Int32))
                             return (T)(object)Convert.ToInt32(list[0], 16);
@@ -54,7 +54,7 @@ namespace authManager
             }
             catch (Exception e)
             {
-                Logging.WriteError(varName + LicenseManager.Iroequ() + e, true);
+                Logging.WriteError(varName + LicenseManager.NameErrorSeparator() + e, true);
             }
 
             return default(T);
