@@ -340,7 +340,6 @@ namespace UpdateManager
 
         public String GetRequest(string url, string data = "")
         {
-            HttpWebResponse response = null;
             StreamReader strm = null;
 
             try
@@ -355,9 +354,9 @@ namespace UpdateManager
                 request.AllowAutoRedirect = true;
                 request.Timeout = 60000;
 
-                using (var response2 = request.GetResponse())
+                using (var response = request.GetResponse())
                 {
-                    strm = new StreamReader(response2.GetResponseStream(), Encoding.GetEncoding((("utf-8"))));
+                    strm = new StreamReader(response.GetResponseStream(), Encoding.GetEncoding((("utf-8"))));
                     return strm.ReadToEnd();
                 }
             }
@@ -368,11 +367,6 @@ namespace UpdateManager
             }
             finally
             {
-                if (response != null)
-                {
-                    response.Close();
-                }
-
                 if (strm != null)
                 {
                     strm.Close();
