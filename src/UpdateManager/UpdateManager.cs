@@ -40,33 +40,33 @@ namespace UpdateManager
                     continue;
                 }
 
-                if (item.HashMD5 == ("REMOVER")) //Deletar arquivo
+                if (item.HashMD5 == "REMOVER") //Deletar arquivo
                 {
                     try
                     {
-                        LogUpdate.Add((("DELETAR : ")) + item.PathFile);
-                        File.Delete(Application.StartupPath + ("\\") + item.PathFile.Replace(("/"), ("\\")));
+                        LogUpdate.Add("DELETAR : " + item.PathFile);
+                        File.Delete(Application.StartupPath + "\\" + item.PathFile.Replace("/", "\\"));
                     }
                     catch (Exception ex)
                     {
-                        LogUpdate.Add((("Erro Exception Delete : ")) + ex);
+                        LogUpdate.Add("Erro Exception Delete : " + ex);
                     }
                 }
                 else
                 {
-                    if (File.Exists(Application.StartupPath + (("\\")) + item.PathFile.Replace(("/"), ("\\"))))
+                    if (File.Exists(Application.StartupPath + "\\" + item.PathFile.Replace("/", "\\")))
                     {
-                        LogUpdate.Add((("ATUALIZAR : ")) + item.PathFile);
+                        LogUpdate.Add("ATUALIZAR : " + item.PathFile);
                     }
                     else
                     {
-                        LogUpdate.Add((("NOVO ARQUIVO : ")) + item.PathFile);
+                        LogUpdate.Add("NOVO ARQUIVO : " + item.PathFile);
                     }
 
-                    var FileName = Path.GetFileName(Application.StartupPath + (("\\")) + item.PathFile.Replace(("/"), ("\\")));
+                    var FileName = Path.GetFileName(Application.StartupPath + "\\" + item.PathFile.Replace("/", "\\"));
                     if (FileName != null)
                     {
-                        var FileDirectory = Path.GetDirectoryName(Application.StartupPath + (("\\")) + item.PathFile.Replace(("/"), ("\\")));
+                        var FileDirectory = Path.GetDirectoryName(Application.StartupPath + "\\" + item.PathFile.Replace("/", "\\"));
                         if (FileDirectory != "")
                         {
                             Directory.CreateDirectory(FileDirectory);
@@ -74,9 +74,9 @@ namespace UpdateManager
                     }
 
                     //Atualizar ou baixar arquivo novo: baixado ao lado, só substitui o arquivo se a hash bater com a da lista
-                    var FileDest = Application.StartupPath + (("\\")) + item.PathFile.Replace(("/"), ("\\"));
-                    var FileDownload = FileDest + ((".download"));
-                    if (DownloadFile(urlFolder + (("/")) + item.PathFile, FileDownload))
+                    var FileDest = Application.StartupPath + "\\" + item.PathFile.Replace("/", "\\");
+                    var FileDownload = FileDest + ".download";
+                    if (DownloadFile(urlFolder + "/" + item.PathFile, FileDownload))
                     {
                         try
                         {
@@ -86,19 +86,19 @@ namespace UpdateManager
                             }
                             else
                             {
-                                LogUpdate.Add((("HASH DIFERENTE : ")) + item.PathFile);
+                                LogUpdate.Add("HASH DIFERENTE : " + item.PathFile);
                             }
                             File.Delete(FileDownload);
                         }
                         catch (Exception ex)
                         {
-                            LogUpdate.Add((("Erro Exception Update : ")) + ex);
+                            LogUpdate.Add("Erro Exception Update : " + ex);
                         }
                     }
                 }
             }
 
-            LogUpdate.Add(("Aplicação atualizada"));
+            LogUpdate.Add("Aplicação atualizada");
         }
 
         public List<FileInfo> FilesAtUpdate()
@@ -107,7 +107,7 @@ namespace UpdateManager
             {
                 var listFilesToUpdate = new List<FileInfo>();
 
-                LogUpdate.Add((("Listando arquivos desatualizados")));
+                LogUpdate.Add("Listando arquivos desatualizados");
 
                 if (AllServerFiles() != null && AllServerFiles().Count > 0)
                 {
@@ -118,22 +118,22 @@ namespace UpdateManager
                             continue;
                         }
                         //arquivo existe?
-                        if (File.Exists(Application.StartupPath + (("\\")) + fileServer.PathFile.Replace(("/"), ("\\"))))
+                        if (File.Exists(Application.StartupPath + "\\" + fileServer.PathFile.Replace("/", "\\")))
                         {
-                            if (fileServer.HashMD5.ToLower() == ("remover")) //Atualizar caso a hash esteja como REMOVER
+                            if (fileServer.HashMD5.ToLower() == "remover") //Atualizar caso a hash esteja como REMOVER
                             {
-                                listFilesToUpdate.Add(new FileInfo { HashMD5 = ("REMOVER"), PathFile = fileServer.PathFile });
+                                listFilesToUpdate.Add(new FileInfo { HashMD5 = "REMOVER", PathFile = fileServer.PathFile });
                                 continue;
                             }
                             //hash local == hash servidor?
-                            var FILEMD5 = GetFilesMD5Hash(Application.StartupPath + (("\\")) + fileServer.PathFile.Replace(("/"), ("\\")));
+                            var FILEMD5 = GetFilesMD5Hash(Application.StartupPath + "\\" + fileServer.PathFile.Replace("/", "\\"));
                             if (FILEMD5.ToLower() == fileServer.HashMD5.ToLower())
                             {
                                 continue;
                             }
                         }
 
-                        if (fileServer.HashMD5.ToLower() != ("remover"))
+                        if (fileServer.HashMD5.ToLower() != "remover")
                         {
                             //novo arquivo ou arquivo não existe
                             listFilesToUpdate.Add(new FileInfo
@@ -146,13 +146,13 @@ namespace UpdateManager
                     }
                 }
 
-                LogUpdate.Add(listFilesToUpdate.Count + (" Itens desatualizados encontrados"));
+                LogUpdate.Add(listFilesToUpdate.Count + " Itens desatualizados encontrados");
 
                 return listFilesToUpdate;
             }
             catch (Exception ex)
             {
-                LogUpdate.Add((("Exception FilesAtUpdate : ")) + ex);
+                LogUpdate.Add("Exception FilesAtUpdate : " + ex);
                 return new List<FileInfo>();
             }
         }
@@ -161,7 +161,7 @@ namespace UpdateManager
         {
             try
             {
-                string arquivosXMLServer = GetRequest(urlFolder + (("/lista_de_arquivos_atualizador.xml")));
+                string arquivosXMLServer = GetRequest(urlFolder + "/lista_de_arquivos_atualizador.xml");
                 UpdateInfo uInfo = Deserialize<UpdateInfo>(arquivosXMLServer);
                 return uInfo.Files;
             }
@@ -182,69 +182,69 @@ namespace UpdateManager
                         continue;
                     }
 
-                    var apath = Application.StartupPath + (("\\")) + item.PathFile.Replace(("/"), ("\\"));
+                    var apath = Application.StartupPath + "\\" + item.PathFile.Replace("/", "\\");
                     if (File.Exists(apath))
                     {
                         File.Delete(apath);
-                        if (apath.EndsWith((("dll"))))
+                        if (apath.EndsWith("dll"))
                         {
-                            if (File.Exists((apath + ((".config")))))
+                            if (File.Exists(apath + ".config"))
                             {
-                                File.Delete((apath + ((".config"))));
+                                File.Delete(apath + ".config");
                             }
 
-                            if (File.Exists(apath.Substring(0, apath.Length - 3) + (("config"))))
+                            if (File.Exists(apath.Substring(0, apath.Length - 3) + "config"))
                             {
-                                File.Delete(apath.Substring(0, apath.Length - 3) + (("config")));
+                                File.Delete(apath.Substring(0, apath.Length - 3) + "config");
                             }
                         }
                     }
                 }
             }
 
-            if (Directory.Exists(Application.StartupPath + ((("\\")) + ("Dlls"))))
+            if (Directory.Exists(Application.StartupPath + "\\" + "Dlls"))
             {
-                Directory.Delete(Application.StartupPath + ((("\\")) + ("Dlls")), true);
+                Directory.Delete(Application.StartupPath + "\\" + "Dlls", true);
             }
 
-            if (Directory.Exists(Application.StartupPath + ((("\\")) + ("platforms"))))
+            if (Directory.Exists(Application.StartupPath + "\\" + "platforms"))
             {
-                Directory.Delete(Application.StartupPath + ((("\\")) + ("platforms")), true);
+                Directory.Delete(Application.StartupPath + "\\" + "platforms", true);
             }
 
-            if (Directory.Exists(Application.StartupPath + ((("\\")) + ("plugins"))))
+            if (Directory.Exists(Application.StartupPath + "\\" + "plugins"))
             {
-                Directory.Delete(Application.StartupPath + ((("\\")) + ("plugins")), true);
+                Directory.Delete(Application.StartupPath + "\\" + "plugins", true);
             }
 
-            if (Directory.Exists(Application.StartupPath + ((("\\")) + ("resources"))))
+            if (Directory.Exists(Application.StartupPath + "\\" + "resources"))
             {
-                Directory.Delete(Application.StartupPath + ((("\\")) + ("resources")), true);
+                Directory.Delete(Application.StartupPath + "\\" + "resources", true);
             }
 
-            if (Directory.Exists(Application.StartupPath + ((("\\")) + ("translations"))))
+            if (Directory.Exists(Application.StartupPath + "\\" + "translations"))
             {
-                Directory.Delete(Application.StartupPath + ((("\\")) + ("translations")), true);
+                Directory.Delete(Application.StartupPath + "\\" + "translations", true);
             }
 
-            if (Directory.Exists(Application.StartupPath + ((("\\")) + ("log"))))
+            if (Directory.Exists(Application.StartupPath + "\\" + "log"))
             {
-                Directory.Delete(Application.StartupPath + ((("\\")) + ("log")), true);
+                Directory.Delete(Application.StartupPath + "\\" + "log", true);
             }
 
-            if (Directory.Exists(Application.StartupPath + ((("\\")) + ("bin"))))
+            if (Directory.Exists(Application.StartupPath + "\\" + "bin"))
             {
-                Directory.Delete(Application.StartupPath + ((("\\")) + ("bin")), true);
+                Directory.Delete(Application.StartupPath + "\\" + "bin", true);
             }
 
-            if (Directory.Exists(Application.StartupPath + ((("\\")) + ("data"))))
+            if (Directory.Exists(Application.StartupPath + "\\" + "data"))
             {
-                Directory.Delete(Application.StartupPath + ((("\\")) + ("data")), true);
+                Directory.Delete(Application.StartupPath + "\\" + "data", true);
             }
 
-            if (Directory.Exists(Application.StartupPath + ((("\\")) + ("UpdateManager"))))
+            if (Directory.Exists(Application.StartupPath + "\\" + "UpdateManager"))
             {
-                Directory.Delete(Application.StartupPath + ((("\\")) + ("UpdateManager")), true);
+                Directory.Delete(Application.StartupPath + "\\" + "UpdateManager", true);
             }
         }
 
@@ -278,7 +278,7 @@ namespace UpdateManager
                     downloadUrl = httpUrl;
                     downloadDest = fileDest;
 
-                    var thread = new Thread(DownloadWorker) { Name = ("DownloadFile") };
+                    var thread = new Thread(DownloadWorker) { Name = "DownloadFile" };
                     isDownloading = true; //antes da thread, para a espera não terminar antes de ela começar
                     thread.Start(); //inicia thread
 
@@ -304,7 +304,7 @@ namespace UpdateManager
             }
             catch (Exception ex)
             {
-                LogUpdate.Add((("Erro Exception Download : ")) + ex);
+                LogUpdate.Add("Erro Exception Download : " + ex);
 
                 isDownloading = false;
 
@@ -326,7 +326,7 @@ namespace UpdateManager
                     }
                     catch (Exception ex)
                     {
-                        LogUpdate.Add((("Erro Exception DownloadWorker : ")) + ex);
+                        LogUpdate.Add("Erro Exception DownloadWorker : " + ex);
                     }
                 }
 
@@ -334,7 +334,7 @@ namespace UpdateManager
             }
             catch (Exception ex)
             {
-                LogUpdate.Add((("Erro Exception Thread DownloadWorker : ")) + ex);
+                LogUpdate.Add("Erro Exception Thread DownloadWorker : " + ex);
             }
         }
 
@@ -346,23 +346,23 @@ namespace UpdateManager
             {
                 if (!string.IsNullOrWhiteSpace(data))
                 {
-                    url = url + (("?")) + data;
+                    url = url + "?" + data;
                 }
 
                 var request = (HttpWebRequest)WebRequest.Create(url);
-                request.UserAgent = ("UpdateManager");
+                request.UserAgent = "UpdateManager";
                 request.AllowAutoRedirect = true;
                 request.Timeout = 60000;
 
                 using (var response = request.GetResponse())
                 {
-                    strm = new StreamReader(response.GetResponseStream(), Encoding.GetEncoding((("utf-8"))));
+                    strm = new StreamReader(response.GetResponseStream(), Encoding.GetEncoding("utf-8"));
                     return strm.ReadToEnd();
                 }
             }
             catch (Exception ex)
             {
-                LogUpdate.Add((("Exception GetRequest : ")) + ex);
+                LogUpdate.Add("Exception GetRequest : " + ex);
                 return "";
             }
             finally
@@ -386,7 +386,7 @@ namespace UpdateManager
             var stringBuilder = new StringBuilder();
             foreach (var b in result)
             {
-                stringBuilder.Append(string.Format((("{0:x2}")), b));
+                stringBuilder.Append(string.Format("{0:x2}", b));
             }
 
             return stringBuilder.ToString();
@@ -406,7 +406,7 @@ namespace UpdateManager
             }
             catch (Exception ex)
             {
-                LogUpdate.Add((("Exception Deserialize : ")) + ex);
+                LogUpdate.Add("Exception Deserialize : " + ex);
                 try
                 {
                     if (mStream != null)
